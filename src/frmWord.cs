@@ -13,6 +13,10 @@ namespace mineTia {
 
         public frmWord(TextBox textb, int xNowSelectNum, int fromText, Color labColor) {
             InitializeComponent();
+            this.labelWord.Text = textb.Text.Substring(fromText, xNowSelectNum);
+            this.labelWord.BackColor = labColor;
+            this.labelWord.AutoSize = true;
+            this.Location = textb.PointToScreen(textb.GetPositionFromCharIndex(fromText));
         }
 
         /// <summary>
